@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace UnityEngine;
 
-public class HeaderAttribute(string header) : System.Attribute { public string header = header; }
+public class HeaderAttribute : System.Attribute { public HeaderAttribute(string header) { } }
 
 public struct Vector2(float x, float y)
 {
