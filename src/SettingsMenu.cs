@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using TMPro; // REQUIRED: Your project uses TextMeshPro for UI elements
+using TMPro;
 
 public class SettingsMenu : MonoBehaviour
 {
