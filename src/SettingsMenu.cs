@@ -11,7 +11,7 @@ public class SettingsMenu : MonoBehaviour
 
     void Start()
     {
-        // 1. Get the monitor's maximum possible resolution once on startup
+        // Get the monitor's maximum possible resolution once on startup
         Resolution[] resolutions = Screen.resolutions;
         maxResolution = resolutions[0];
 
@@ -24,7 +24,7 @@ public class SettingsMenu : MonoBehaviour
             }
         }
 
-        // 2. Clear old options and set up the new options
+        // Clear old options and set up the new options
         displayDropdown.ClearOptions();
 
         // Options: 0 = Fullscreen, 1 = Windowed, 2 = Small Window
